@@ -1,0 +1,9 @@
+/// <summary>
+/// Values run from 0 in declaration order.
+/// </summary>
+public enum EnumShowModeEx
+{
+	BALLOON,
+	BALLOONEX,
+	EXPLORER
+}

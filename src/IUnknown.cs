@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque 8-byte COM interface, a single vtable pointer.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct IUnknown
+{
+	private long alignment;
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace b
+{
+	/// <summary>
+	/// Opaque 8-byte native helper, used only by pointer.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct LanguageSupport
+	{
+		private long alignment;
+	}
+}
