@@ -14,6 +14,37 @@ public partial class GSOBalloonEx : IDisposable
 
 	internal int m_hWnd;
 
+	public unsafe GSOBalloonEx(IntPtr hWnd)
+	{
+		m_hWnd = (int)hWnd;
+		GSBalloonEx* ptr = (GSBalloonEx*)Module1.@new(992uL);
+		bool flag = false;
+		GSBalloonEx* intPtr;
+		try
+		{
+			if (ptr != null)
+			{
+				intPtr = Module1.gu(ptr, (HWND__*)hWnd.ToPointer());
+				flag = true;
+			}
+			else
+			{
+				intPtr = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			// flag stays false only when the native constructor throws, so the raw allocation is
+			// freed here and not leaked.
+			if (!flag)
+			{
+				Module1.delete(ptr, 992uL);
+			}
+		}
+		m_pBalloon = intPtr;
+	}
+
 	internal uint ToColorref(System.Drawing.Color color)
 	{
 		int num = color.ToArgb();
@@ -49,6 +80,18 @@ public partial class GSOBalloonEx : IDisposable
 		ic();
 	}
 
+	private unsafe void ic()
+	{
+		GSBalloonEx* ptr = m_pBalloon;
+		if (ptr != null)
+		{
+			Module1.gv(ptr);
+			Module1.delete(ptr, 992uL);
+		}
+		// Clearing the pointer makes a second dispose a no-op and turns later calls into no-ops.
+		m_pBalloon = null;
+	}
+
 	public unsafe byte Opaque
 	{
 		get
@@ -56,9 +99,9 @@ public partial class GSOBalloonEx : IDisposable
 			GSBalloonEx* pBalloon = m_pBalloon;
 			if (pBalloon != null)
 			{
-				// The native result is dropped, so this getter always returns 0 whatever the
-				// balloon's opacity is.
-				Module1.gr(pBalloon);
+				byte result = Module1.gr(pBalloon);
+				GC.KeepAlive(this);
+				return result;
 			}
 			GC.KeepAlive(this);
 			return 0;
@@ -82,14 +125,12 @@ public partial class GSOBalloonEx : IDisposable
 			GSBalloonEx* pBalloon = m_pBalloon;
 			if (pBalloon != null)
 			{
-				// The native result is inverted before it is returned, so the property is true
-				// when that call reports false.
-				int num = ((!Module1.ha(pBalloon)) ? 1 : 0);
+				int num = (Module1.ha(pBalloon) ? 1 : 0);
 				GC.KeepAlive(this);
-				// Without a native balloon the getter reports false.
 				return (byte)num != 0;
 			}
 			GC.KeepAlive(this);
+			// Without a native balloon the getter reports false.
 			return false;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -114,18 +155,33 @@ public partial class GSOBalloonEx : IDisposable
 		GC.KeepAlive(this);
 	}
 
-	public void SetParam(string strText)
+	public unsafe void SetParam(string strText)
 	{
+		GSBalloonEx* pBalloon = m_pBalloon;
+		if (pBalloon != null)
+		{
+			Module1.hl(pBalloon, ToDefaultString(strText));
+		}
+		GC.KeepAlive(this);
 	}
 
-	public string GetRealContent(string strText)
+	public unsafe string GetRealContent(string strText)
 	{
+		GSBalloonEx* pBalloon = m_pBalloon;
+		if (pBalloon != null)
+		{
+			string result = Module1.hm(pBalloon, ToDefaultString(strText));
+			GC.KeepAlive(this);
+			return result;
+		}
+		GC.KeepAlive(this);
 		return "";
 	}
 
 	public string GetRealContentAndSetParam(string strText)
 	{
-		return "";
+		SetParam(strText);
+		return GetRealContent(strText);
 	}
 
 	public unsafe void SetCloseButtonColor(System.Drawing.Color color)
