@@ -77,10 +77,10 @@ public partial class GSOBalloonEx : IDisposable
 
 	private void Release()
 	{
-		ic();
+		FreeNative();
 	}
 
-	private unsafe void ic()
+	private unsafe void FreeNative()
 	{
 		GSBalloonEx* ptr = m_pBalloon;
 		if (ptr != null)
@@ -292,7 +292,7 @@ public partial class GSOBalloonEx : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		ic();
+		FreeNative();
 	}
 
 	public void Dispose()
