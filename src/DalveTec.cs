@@ -45,7 +45,7 @@ public partial class GSOBalloonEx : IDisposable
 		m_pBalloon = intPtr;
 	}
 
-	internal uint ToColorref(System.Drawing.Color color)
+	internal uint ToColorref(Color color)
 	{
 		int num = color.ToArgb();
 		GC.KeepAlive(this);
@@ -56,10 +56,9 @@ public partial class GSOBalloonEx : IDisposable
 
 	internal Color ToColor(uint colorref)
 	{
-		Color result = default(System.Drawing.Color);
 		// Reads red from the low byte and blue from the third byte, so ToColor(ToColorref(c))
 		// keeps RGB but always comes back fully opaque.
-		result = Color.FromArgb((int)colorref & 0xFF, (int)(colorref >> 8) & 0xFF, (int)(colorref >> 16) & 0xFF);
+		Color result = Color.FromArgb((int)colorref & 0xFF, (int)(colorref >> 8) & 0xFF, (int)(colorref >> 16) & 0xFF);
 		GC.KeepAlive(this);
 		return result;
 	}
@@ -125,9 +124,9 @@ public partial class GSOBalloonEx : IDisposable
 			GSBalloonEx* pBalloon = m_pBalloon;
 			if (pBalloon != null)
 			{
-				int num = (Module1.ha(pBalloon) ? 1 : 0);
+				bool result = Module1.ha(pBalloon);
 				GC.KeepAlive(this);
-				return (byte)num != 0;
+				return result;
 			}
 			GC.KeepAlive(this);
 			// Without a native balloon the getter reports false.
@@ -184,7 +183,7 @@ public partial class GSOBalloonEx : IDisposable
 		return GetRealContent(strText);
 	}
 
-	public unsafe void SetCloseButtonColor(System.Drawing.Color color)
+	public unsafe void SetCloseButtonColor(Color color)
 	{
 		if (m_pBalloon != null)
 		{
@@ -203,7 +202,7 @@ public partial class GSOBalloonEx : IDisposable
 		GC.KeepAlive(this);
 	}
 
-	public unsafe void SetBorder(System.Drawing.Color color, int nWidth, int nHeight)
+	public unsafe void SetBorder(Color color, int nWidth, int nHeight)
 	{
 		if (m_pBalloon != null)
 		{
@@ -247,7 +246,7 @@ public partial class GSOBalloonEx : IDisposable
 		GC.KeepAlive(this);
 	}
 
-	public unsafe void SetColorBk(System.Drawing.Color clrBegin, System.Drawing.Color clrMid, System.Drawing.Color clrEnd)
+	public unsafe void SetColorBk(Color clrBegin, Color clrMid, Color clrEnd)
 	{
 		if (m_pBalloon != null)
 		{
@@ -413,9 +412,8 @@ public class GSOBalloonParam : IDisposable
 			GSBalloonParam* ptr = m_pBalloonParam;
 			if (ptr != null)
 			{
-				GSBalloonParam* ptr2 = ptr;
-				Module1.gs(ptr2);
-				Module1.delete(ptr2, 72uL);
+				Module1.gs(ptr);
+				Module1.delete(ptr, 72uL);
 			}
 		}
 		// Clearing the pointer makes a second dispose a no-op and turns later calls into no-ops.

@@ -49,10 +49,9 @@ namespace b
 		protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
-			Type typeFromHandle = typeof(Exception);
 			// Restores the field written by GetObjectData; the key name must stay the same in both
 			// places.
-			NestedException = (Exception)info.GetValue("NestedException", typeFromHandle);
+			NestedException = (Exception)info.GetValue("NestedException", typeof(Exception));
 			GC.KeepAlive(this);
 		}
 
@@ -87,8 +86,7 @@ namespace b
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			base.GetObjectData(info, context);
-			Type typeFromHandle = typeof(Exception);
-			info.AddValue("NestedException", NestedException, typeFromHandle);
+			info.AddValue("NestedException", NestedException, typeof(Exception));
 			GC.KeepAlive(this);
 		}
 	}
