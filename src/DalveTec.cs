@@ -65,11 +65,11 @@ public partial class GSOBalloonEx : IDisposable
 
 	internal string ToDefaultString(string str)
 	{
-		Encoding utF = Encoding.GetEncoding(65001);
-		Encoding @default = Encoding.Default;
+		Encoding utf8 = Encoding.UTF8;
+		Encoding defaultEncoding = Encoding.Default;
 		// Round-trips UTF-8 bytes through the system ANSI code page; characters with no ANSI
 		// mapping come back as the encoder's replacement character.
-		string result = @default.GetString(Encoding.Convert(utF, @default, utF.GetBytes(str)));
+		string result = defaultEncoding.GetString(Encoding.Convert(utf8, defaultEncoding, utf8.GetBytes(str)));
 		GC.KeepAlive(this);
 		return result;
 	}

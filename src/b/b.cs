@@ -71,15 +71,15 @@ namespace b
 				null
 			};
 			// Null inner or nested exceptions print as empty sections, not as "null".
-			string result = ((InnerException == null) ? string.Empty : InnerException.ToString());
-			string result2 = ((NestedException == null) ? string.Empty : NestedException.ToString());
+			string innerText = ((InnerException == null) ? string.Empty : InnerException.ToString());
+			string nestedText = ((NestedException == null) ? string.Empty : NestedException.ToString());
 			array[0] = GetType();
 			array[1] = ((Message != null) ? Message : string.Empty);
-			array[2] = ((result != null) ? result : string.Empty);
-			array[3] = ((result2 != null) ? result2 : string.Empty);
-			string result3 = String.Format("\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n", array);
+			array[2] = ((innerText != null) ? innerText : string.Empty);
+			array[3] = ((nestedText != null) ? nestedText : string.Empty);
+			string text = String.Format(formatString, array);
 			GC.KeepAlive(this);
-			return result3;
+			return text;
 		}
 
 		[SecurityCritical]
