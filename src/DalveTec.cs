@@ -18,31 +18,31 @@ public partial class GSOBalloonEx : IDisposable
 	{
 		m_hWnd = (int)hWnd;
 		GSBalloonEx* ptr = (GSBalloonEx*)Module1.@new(992uL);
-		bool flag = false;
-		GSBalloonEx* intPtr;
+		bool constructed = false;
+		GSBalloonEx* pBalloon;
 		try
 		{
 			if (ptr != null)
 			{
-				intPtr = Module1.gu(ptr, (HWND__*)hWnd.ToPointer());
-				flag = true;
+				pBalloon = Module1.gu(ptr, (HWND__*)hWnd.ToPointer());
+				constructed = true;
 			}
 			else
 			{
-				intPtr = null;
-				flag = true;
+				pBalloon = null;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			// flag stays false only when the native constructor throws, so the raw allocation is
-			// freed here and not leaked.
-			if (!flag)
+			// constructed stays false only when the native constructor throws, so the raw allocation
+			// is freed here and not leaked.
+			if (!constructed)
 			{
 				Module1.delete(ptr, 992uL);
 			}
 		}
-		m_pBalloon = intPtr;
+		m_pBalloon = pBalloon;
 	}
 
 	internal uint ToColorref(Color color)
@@ -320,31 +320,31 @@ public class GSOBalloonParam : IDisposable
 		// The size given to new must match the size given to delete in FreeNative and the 72-byte
 		// GSBalloonParam layout.
 		GSBalloonParam* ptr = (GSBalloonParam*)Module1.@new(72uL);
-		bool flag = false;
-		GSBalloonParam* intPtr;
+		bool constructed = false;
+		GSBalloonParam* pBalloonParam;
 		try
 		{
 			if (ptr != null)
 			{
-				intPtr = Module1.go(ptr);
-				flag = true;
+				pBalloonParam = Module1.go(ptr);
+				constructed = true;
 			}
 			else
 			{
-				intPtr = null;
-				flag = true;
+				pBalloonParam = null;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			// flag stays false only when the native constructor throws, so the raw allocation is
-			// freed here and not leaked.
-			if (!flag)
+			// constructed stays false only when the native constructor throws, so the raw allocation
+			// is freed here and not leaked.
+			if (!constructed)
 			{
 				Module1.delete(ptr, 72uL);
 			}
 		}
-		m_pBalloonParam = intPtr;
+		m_pBalloonParam = pBalloonParam;
 		m_bDisposable = true;
 	}
 
@@ -356,23 +356,23 @@ public class GSOBalloonParam : IDisposable
 		{
 			GSBalloonParam* ptr;
 			GSBalloonParam* ptr2 = (GSBalloonParam*)Module1.@new(72uL);
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				if (ptr2 != null)
 				{
 					ptr = Module1.go(ptr2);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr2, 72uL);
 				}
