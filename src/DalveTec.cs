@@ -47,11 +47,11 @@ public partial class GSOBalloonEx : IDisposable
 
 	internal uint ToColorref(Color color)
 	{
-		int num = color.ToArgb();
+		int argb = color.ToArgb();
 		GC.KeepAlive(this);
 		// Swaps the red and blue bytes of an ARGB value into the 0x00BBGGRR order native colour
 		// APIs expect, dropping alpha. Example: ARGB 0xFF112233 becomes 0x00332211.
-		return (uint)(num >> 16 & 0xFF | (num & 0xFF) << 16 | (num & 0xFF00));
+		return (uint)(argb >> 16 & 0xFF | (argb & 0xFF) << 16 | (argb & 0xFF00));
 	}
 
 	internal Color ToColor(uint colorref)
@@ -354,19 +354,19 @@ public class GSOBalloonParam : IDisposable
 		// otherwise the pointer is borrowed and never freed here.
 		if (bClone)
 		{
-			GSBalloonParam* ptr;
-			GSBalloonParam* ptr2 = (GSBalloonParam*)Module1.@new(72uL);
+			GSBalloonParam* pClone;
+			GSBalloonParam* ptr = (GSBalloonParam*)Module1.@new(72uL);
 			bool constructed = false;
 			try
 			{
-				if (ptr2 != null)
+				if (ptr != null)
 				{
-					ptr = Module1.go(ptr2);
+					pClone = Module1.go(ptr);
 					constructed = true;
 				}
 				else
 				{
-					ptr = null;
+					pClone = null;
 					constructed = true;
 				}
 			}
@@ -374,12 +374,12 @@ public class GSOBalloonParam : IDisposable
 			{
 				if (!constructed)
 				{
-					Module1.delete(ptr2, 72uL);
+					Module1.delete(ptr, 72uL);
 				}
 			}
-			m_pBalloonParam = ptr;
-			// If allocation produced null, ptr is null at this copy call.
-			Module1.gt(ptr, pBalloonParam);
+			m_pBalloonParam = pClone;
+			// If allocation produced null, pClone is null at this copy call.
+			Module1.gt(pClone, pBalloonParam);
 			m_bDisposable = true;
 		}
 		else
